@@ -91,6 +91,14 @@ public class menu : MonoBehaviour
             // so no reward fires on a fresh install.
             PlayerPrefs.SetInt("sonSeviye", 1);
         }
+        if (PlayerPrefs.HasKey("HangiUlkeden"))
+        {
+            string s = PlayerPrefs.GetString("HangiUlkeden");
+        }
+        else
+        {
+            PlayerPrefs.SetString("HangiUlkeden", "Turkey");
+        }
 
         Muzik_AnaMenu_Muzigi();
         Diamond_Kontrol();
@@ -197,6 +205,15 @@ public class menu : MonoBehaviour
         Muzik_Buton_Muzigi();
         Panelleri_Kapat();
         p_ulkeDegis.SetActive(true);
+    }
+    /// <summary>
+    /// Each button of the country panel passes its country's name as the map spells it.
+    /// </summary>
+    public void Ulke_Sec(string ulke)
+    {
+        Muzik_Buton_Muzigi();
+        PlayerPrefs.SetString("HangiUlkeden", ulke);
+        t_ulkem.text = PlayerPrefs.GetString("HangiUlkeden");
     }
     public void Mode()
     {
