@@ -83,7 +83,9 @@ public static class Host
         }
         if (component is uiManager ui)
         {
+            // The voice toggle is a control, not a panel: it stands active, holding its Toggle.
             ui.toggle_voice.AddComponent<Toggle>();
+            ui.toggle_voice.SetActive(true);
             ui.ipucu_textkomsular.AddComponent<Text>();
         }
     }
