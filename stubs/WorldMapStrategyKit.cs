@@ -111,7 +111,8 @@ namespace WorldMapStrategyKit
             {
                 foreach (string n in Names(names))
                 {
-                    Link(c.neighbours, c, countryList.Single(o => o.name == n).neighbours, countryList.Single(o => o.name == n));
+                    Country o = countryList.Single(x => x.name == n);
+                    Link(c.neighbours, c, o.neighbours, o);
                 }
             }
             foreach (var (p, names) in provinceLinks)
