@@ -26,6 +26,7 @@ public class Egitim : MonoBehaviour {
 		
 		
 		map.OnCityClick += delegate(int cityIndex, int buttonIndex) {
+			cityAdi.text = map.GetCity(cityIndex).name;
 		};
 		
 		map.OnCountryClick += delegate(int countryIndex, int regionIndex, int buttonIndex) {

@@ -203,7 +203,7 @@ public class GameSceneTests : Play
     }
 
     [Fact]
-    public void TheEducationMapShowsTheCountryOrProvinceClicked()
+    public void TheEducationMapShowsTheCountryProvinceOrCityClicked()
     {
         Host.Boot();
         Do("menu.DevamEt", "modeSecim.Egitim_Mod", "menu.Oyna", "wait 0.6", "country Germany");
@@ -211,6 +211,8 @@ public class GameSceneTests : Play
         Assert.Equal("Germany", GameObject.Find("bayrak").GetComponent<Image>().sprite.name);
         Do("province Bavaria");
         Assert.Equal("Bavaria", Text("provinceAdi"));
+        Do("city Ankara");
+        Assert.Equal("Ankara", Text("cityAdi"));
 
         Do("Egitim.MenuyeDon", "wait 0.6");
         Assert.Equal("Main", Scene);
