@@ -800,7 +800,7 @@ public class Baslangic : MonoBehaviour {
 					countries.GetComponent<bolge> ().bolge_nufusu = 0;
 					countries.GetComponent<bolge> ().bolge_yuzolcumu = 1232;
 				} else if (countries.name == "Macao S.A.R") {
-					countries.GetComponent<bolge> ().bolge_nufusu = 0;
+					countries.GetComponent<bolge> ().bolge_nufusu = 632418;
 					countries.GetComponent<bolge> ().bolge_yuzolcumu = 35;
 				} else if (countries.name == "Saint Martin") {
 					countries.GetComponent<bolge> ().bolge_nufusu = 77741;
