@@ -1143,7 +1143,8 @@ public class sorular : MonoBehaviour
     }
 
     /// <summary>
-    /// Only countries and provinces are cleared here. Capital cities stay in cikanSehirler3.
+    /// Only countries and provinces are cleared here. Capital cities stay in cikanSehirler3 until
+    /// every capital of a wave's pool has been asked.
     /// </summary>
     void Cikanlari_Sifirla()
     {
@@ -1265,6 +1266,12 @@ public class sorular : MonoBehaviour
                         sehirler3.Add(shr3[i]);
                     }
                 }
+            }
+            // Once every capital of this wave's pool has been asked, the repeat list starts over,
+            // so the retry below draws again instead of finding nothing forever.
+            if (sehirler3.Count == 0)
+            {
+                cikanSehirler3.Clear();
             }
             int ver = Random.Range(0, sehirler3.Count);
             for (int i = 0; i < sehirler3.Count; i++)

@@ -182,7 +182,7 @@ public class RuleTests : Play
     }
 
     [Fact]
-    public void CapitalsComeByContinentPerWaveAndNeverTwiceInAGame()
+    public void CapitalsComeByContinentPerWaveAndNotTwiceUntilAllHaveBeenAsked()
     {
         var continents = new Dictionary<int, string[]>
         {
@@ -206,6 +206,12 @@ public class RuleTests : Play
             }
         }
         Assert.Equal(asked.Count, asked.Distinct().Count());
+
+        for (int i = asked.Count; i <= Map.cities.Length; i++)
+        {
+            NextQuestion();
+            Assert.True(sorular.instance.soruSecildimi, $"no capital after {i} asked");
+        }
     }
 
     [Fact]
@@ -284,6 +290,7 @@ public class RuleTests : Play
         }
         Map.GetCountry("Sweden").name = "Atlantis";
         Map.GetCountry("Cuba").hidden = true;
+        Map.GetCountry("Japan").name = "Macao S.A.R";
         PlayerLoop.Frame();
 
         bolge turkey = GameObject.Find("Turkey").GetComponent<bolge>();
@@ -291,6 +298,8 @@ public class RuleTests : Play
         Assert.Same(Map.GetCountry("Turkey"), turkey.ulkeAdi);
         bolge atlantis = GameObject.Find("Atlantis").GetComponent<bolge>();
         Assert.Equal((0, 0L), (atlantis.bolge_nufusu, atlantis.bolge_yuzolcumu));
+        bolge macao = GameObject.Find("Macao S.A.R").GetComponent<bolge>();
+        Assert.Equal((632418, 35L), (macao.bolge_nufusu, macao.bolge_yuzolcumu));
         Assert.Null(GameObject.Find("Cuba"));
     }
 
