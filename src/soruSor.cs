@@ -384,11 +384,11 @@ public class soruSor : MonoBehaviour
                 // GetCities is called again on every pass and every index. The list is assumed to
                 // keep the same order and count between calls. If it is empty, pIndexs stays empty
                 // and no city click is accepted.
-                if (map.GetCities(false, 4).Count > 0)
+                if (map.GetCities(false, CITY_CLASS_FILTER.CountryCapital).Count > 0)
                 {
-                    for (int i = 0; i < map.GetCities(false, 4).Count; i++)
+                    for (int i = 0; i < map.GetCities(false, CITY_CLASS_FILTER.CountryCapital).Count; i++)
                     {
-                        int _indexx = map.GetCityIndex(map.GetCities(false, 4)[i]);
+                        int _indexx = map.GetCityIndex(map.GetCities(false, CITY_CLASS_FILTER.CountryCapital)[i]);
 
                         pIndexs.Add(_indexx);
                     }

@@ -1213,11 +1213,11 @@ public class sorular : MonoBehaviour
         // Başkentlerden Şehir Sorusu
         else if (tur_ == "Baskent")
         {
-            // Cities from GetCities(false, 4) are used as the capital pool. shr3 is replaced only
-            // when that call returns something.
-            if (map.GetCities(false, 4).Count > 0)
+            // The map's country capitals are used as the capital pool. shr3 is replaced only when
+            // that call returns something.
+            if (map.GetCities(false, CITY_CLASS_FILTER.CountryCapital).Count > 0)
             {
-                shr3 = map.GetCities(false, 4);
+                shr3 = map.GetCities(false, CITY_CLASS_FILTER.CountryCapital);
             }
 
             for (int i = 0; i < shr3.Count; i++)

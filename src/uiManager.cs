@@ -1675,9 +1675,9 @@ public class uiManager : MonoBehaviour
                 {
                     cevap_baskent.gameObject.SetActive(true);
 
-                    if (map.GetCities(sorudaki_sehrin_ulkesi, false, 4).Count > 0)
+                    if (map.GetCities(sorudaki_sehrin_ulkesi, false, CITY_CLASS_FILTER.CountryCapital).Count > 0)
                     {
-                        cevap_baskent.text = map.GetCities(sorudaki_sehrin_ulkesi, false, 4)[0].name.ToString();
+                        cevap_baskent.text = map.GetCities(sorudaki_sehrin_ulkesi, false, CITY_CLASS_FILTER.CountryCapital)[0].name;
                     }
                     else
                     {
@@ -1706,9 +1706,9 @@ public class uiManager : MonoBehaviour
                 {
                     cevap_baskent.gameObject.SetActive(true);
 
-                    if (map.GetCities(sorudaki_sehrin_ulkesi, false, 4).Count > 0)
+                    if (map.GetCities(sorudaki_sehrin_ulkesi, false, CITY_CLASS_FILTER.CountryCapital).Count > 0)
                     {
-                        cevap_baskent.text = map.GetCities(sorudaki_sehrin_ulkesi, false, 4)[0].name.ToString();
+                        cevap_baskent.text = map.GetCities(sorudaki_sehrin_ulkesi, false, CITY_CLASS_FILTER.CountryCapital)[0].name;
                     }
                     else
                     {
@@ -1746,9 +1746,9 @@ public class uiManager : MonoBehaviour
                 {
                     cevap_baskent.gameObject.SetActive(true);
 
-                    if (map.GetCities(sorudaki_ulke_, false, 4).Count > 0)
+                    if (map.GetCities(sorudaki_ulke_, false, CITY_CLASS_FILTER.CountryCapital).Count > 0)
                     {
-                        cevap_baskent.text = map.GetCities(sorudaki_ulke_, false, 4)[0].name.ToString();
+                        cevap_baskent.text = map.GetCities(sorudaki_ulke_, false, CITY_CLASS_FILTER.CountryCapital)[0].name;
                     }
                     else
                     {
