@@ -39,7 +39,7 @@ public class menu : MonoBehaviour
         // Seeds "ilkGiris" with 0 on first run so the intro panel shows until DevamEt stores 1.
         if (PlayerPrefs.HasKey("ilkGiris"))
         {
-            int a = PlayerPrefs.GetInt("ilkGiris");
+            PlayerPrefs.GetInt("ilkGiris");
         }
         else
         {
@@ -58,7 +58,7 @@ public class menu : MonoBehaviour
         }
         if (PlayerPrefs.HasKey("Elmas"))
         {
-            int a = PlayerPrefs.GetInt("Elmas");
+            PlayerPrefs.GetInt("Elmas");
         }
         else
         {
@@ -67,7 +67,7 @@ public class menu : MonoBehaviour
         }
         if (PlayerPrefs.HasKey("Reklam"))
         {
-            int a = PlayerPrefs.GetInt("Reklam");
+            PlayerPrefs.GetInt("Reklam");
         }
         else
         {
@@ -75,7 +75,7 @@ public class menu : MonoBehaviour
         }
         if (PlayerPrefs.HasKey("Voice"))
         {
-            int a = PlayerPrefs.GetInt("Voice");
+            PlayerPrefs.GetInt("Voice");
         }
         else
         {
@@ -83,7 +83,7 @@ public class menu : MonoBehaviour
         }
         if (PlayerPrefs.HasKey("sonSeviye"))
         {
-            int a = PlayerPrefs.GetInt("sonSeviye");
+            PlayerPrefs.GetInt("sonSeviye");
         }
         else
         {
@@ -93,7 +93,7 @@ public class menu : MonoBehaviour
         }
         if (PlayerPrefs.HasKey("HangiUlkeden"))
         {
-            string s = PlayerPrefs.GetString("HangiUlkeden");
+            PlayerPrefs.GetString("HangiUlkeden");
         }
         else
         {

@@ -25,7 +25,7 @@ public class modeSecim : MonoBehaviour
         // Defaults the mode to "Normal" so menu.Oyna has a value to compare on first run.
         if (PlayerPrefs.HasKey("OyunModu"))
         {
-            string s = PlayerPrefs.GetString("OyunModu");
+            PlayerPrefs.GetString("OyunModu");
         }
         else
         {
@@ -33,7 +33,7 @@ public class modeSecim : MonoBehaviour
         }
         if (PlayerPrefs.HasKey("BestScore"))
         {
-            int i = PlayerPrefs.GetInt("BestScore");
+            PlayerPrefs.GetInt("BestScore");
         }
         else
         {
@@ -43,7 +43,7 @@ public class modeSecim : MonoBehaviour
         // Seeds every per-mode best at 0 so BestScore_Kontrol and seviye read defined keys.
         if (PlayerPrefs.HasKey("BestScoreNormal"))
         {
-            int i = PlayerPrefs.GetInt("BestScoreNormal");
+            PlayerPrefs.GetInt("BestScoreNormal");
         }
         else
         {
@@ -51,7 +51,7 @@ public class modeSecim : MonoBehaviour
         }
         if (PlayerPrefs.HasKey("BestScoreBayrak"))
         {
-            int i = PlayerPrefs.GetInt("BestScoreBayrak");
+            PlayerPrefs.GetInt("BestScoreBayrak");
         }
         else
         {
@@ -59,7 +59,7 @@ public class modeSecim : MonoBehaviour
         }
         if (PlayerPrefs.HasKey("BestScoreUlke"))
         {
-            int i = PlayerPrefs.GetInt("BestScoreUlke");
+            PlayerPrefs.GetInt("BestScoreUlke");
         }
         else
         {
@@ -67,7 +67,7 @@ public class modeSecim : MonoBehaviour
         }
         if (PlayerPrefs.HasKey("BestScoreBaskent"))
         {
-            int i = PlayerPrefs.GetInt("BestScoreBaskent");
+            PlayerPrefs.GetInt("BestScoreBaskent");
         }
         else
         {
@@ -75,7 +75,7 @@ public class modeSecim : MonoBehaviour
         }
         if (PlayerPrefs.HasKey("BestScoreSehir"))
         {
-            int i = PlayerPrefs.GetInt("BestScoreSehir");
+            PlayerPrefs.GetInt("BestScoreSehir");
         }
         else
         {
@@ -90,7 +90,7 @@ public class modeSecim : MonoBehaviour
     {
         if(PlayerPrefs.HasKey("BestScore"))
         {
-            int i = PlayerPrefs.GetInt("BestScore");
+            PlayerPrefs.GetInt("BestScore");
         }
         else
         {
@@ -104,12 +104,8 @@ public class modeSecim : MonoBehaviour
 
         // BestScore is never stored on its own; it is always rebuilt as the sum of the five mode
         // bests, e.g. 120+80+0+45+10 = 255. Egitim has no best score and adds nothing.
-        int int1  = PlayerPrefs.GetInt("BestScoreNormal");
-        int int2 = PlayerPrefs.GetInt("BestScoreBayrak");
-        int int3 = PlayerPrefs.GetInt("BestScoreUlke");
-        int int4 = PlayerPrefs.GetInt("BestScoreBaskent");
-        int int5 = PlayerPrefs.GetInt("BestScoreSehir");
-        int toplam = int1 + int2 + int3 + int4 + int5;
+        int toplam = PlayerPrefs.GetInt("BestScoreNormal") + PlayerPrefs.GetInt("BestScoreBayrak") + PlayerPrefs.GetInt("BestScoreUlke")
+            + PlayerPrefs.GetInt("BestScoreBaskent") + PlayerPrefs.GetInt("BestScoreSehir");
         // Overwrites any BestScore written elsewhere.
         PlayerPrefs.SetInt("BestScore",toplam);
         toplam_Score.text = PlayerPrefs.GetInt("BestScore").ToString().formatStringWithDot();

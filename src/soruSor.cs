@@ -68,11 +68,10 @@ public class soruSor : MonoBehaviour
 
         pIndexs = new List<int>();
 
-        // The value read here is kept only in a local variable and has no effect. Only the else
-        // branch changes state.
+        // The value read here is not used. Only the else branch changes state.
         if (PlayerPrefs.HasKey("SonSecilenSehir"))
         {
-            int _sonCityIndex = PlayerPrefs.GetInt("SonSecilenSehir");
+            PlayerPrefs.GetInt("SonSecilenSehir");
         }
         else
         {
@@ -81,7 +80,7 @@ public class soruSor : MonoBehaviour
 
         if (PlayerPrefs.HasKey("SonSecilenUlke"))
         {
-            int _sonUlkeIndex = PlayerPrefs.GetInt("SonSecilenUlke");
+            PlayerPrefs.GetInt("SonSecilenUlke");
         }
         else
         {
