@@ -10,8 +10,7 @@ using WorldMapStrategyKit;
 public class Baslangic : MonoBehaviour {
 	WMSK map;
 	/// <summary>
-	/// Holds only the object made in the current loop pass and is overwritten on the next one. It
-	/// differs from Countries only by case, so the two are easy to mix up when editing.
+	/// Holds only the object made in the current loop pass and is overwritten on the next one.
 	/// </summary>
 	GameObject countries;
 	/// <summary>
@@ -19,7 +18,7 @@ public class Baslangic : MonoBehaviour {
 	/// active object named "Ulkeler"; without it, setting the parent throws on the first visible
 	/// country.
 	/// </summary>
-	GameObject Countries;
+	GameObject ulkeler;
 
 	void Start () {
 		// Depends on the map singleton already being set when Start runs. If it is null,
@@ -27,7 +26,7 @@ public class Baslangic : MonoBehaviour {
 		map = WMSK.instance; 
 		// GameObject.Find only returns active objects, so an inactive "Ulkeler" parent counts as
 		// missing here.
-		Countries = GameObject.Find("Ulkeler");
+		ulkeler = GameObject.Find("Ulkeler");
 		// Runs once. Calling it again would create a second full set of objects under the same
 		// parent, because nothing checks for existing children.
 		Create_Countries ();	
@@ -46,7 +45,7 @@ public class Baslangic : MonoBehaviour {
 				// Two visible countries with the same name produce two sibling objects with the
 				// same name. Both then look up the same map entry and take the same table figures.
 				countries = new GameObject (map.countries [i].name);
-				countries.transform.parent = Countries.transform;
+				countries.transform.parent = ulkeler.transform;
 				// The component must be added before the GetComponent calls below; each of those
 				// calls searches the object again instead of keeping one reference.
 				countries.AddComponent<bolge> ();

@@ -32,9 +32,9 @@ public class Egitim : MonoBehaviour {
 		map.OnCountryClick += delegate(int countryIndex, int regionIndex, int buttonIndex) {
 		    // Flag sprite must sit under Resources/SpriteFlags named exactly as the country;
 		    // otherwise the sprite is null and the image shows blank.
-		    Sprite BayrakAdi = Resources.Load<Sprite> ("SpriteFlags/" + map.countries [countryIndex].name);
+		    Sprite gelenResim = Resources.Load<Sprite> ("SpriteFlags/" + map.countries [countryIndex].name);
 			bayrak.gameObject.SetActive (true);
-		    bayrak.sprite = BayrakAdi;
+		    bayrak.sprite = gelenResim;
 			ulkeAdi.text = map.countries[countryIndex].name;
 			// Capital lookup takes the first capital city; countries with none clear the label
 			// instead of keeping the previous one.

@@ -169,8 +169,8 @@ public class sorular : MonoBehaviour
     void Temizle()
     {
         // The last selected country is read back from PlayerPrefs so its surface can be hidden.
-        int sorc = PlayerPrefs.GetInt("SonSecilenUlke");
-        map.HideCountrySurface(sorc);
+        int sonSecilenUlke = PlayerPrefs.GetInt("SonSecilenUlke");
+        map.HideCountrySurface(sonSecilenUlke);
         map.enableCountryHighlight = false;
         map.enableProvinceHighlight = false;
         map.HideCountryRegionHighlights(true);

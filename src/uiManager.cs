@@ -1801,7 +1801,7 @@ public class uiManager : MonoBehaviour
         {
             int sorudaki_ulke = map.GetCountryIndex(sorudaki_ulke_);
 
-            Deneme();
+            Harita_Renklerini_Kapat();
 
 
 
@@ -1824,7 +1824,7 @@ public class uiManager : MonoBehaviour
     /// Clears the player's chosen country surface and all highlight colouring so only the answer's
     /// flag fill remains.
     /// </summary>
-    void Deneme()
+    void Harita_Renklerini_Kapat()
     {
         int sectigim_neresi = PlayerPrefs.GetInt("SonSecilenUlke");
         map.HideCountrySurface(sectigim_neresi);
