@@ -431,9 +431,7 @@ public class uiManager : MonoBehaviour
     }
 
 
-    /// <summary>
-    /// /Jokerler
-    /// </summary>
+    ///Jokerler
 
 
     public void Joker_Tiklandi(int id)
@@ -1145,10 +1143,7 @@ public class uiManager : MonoBehaviour
         player.instance.Wave_Control();
     }
 
-    /// <summary>
-    /// ///Soru Paneli Kontrolleri
-    /// </summary>
-    /// 
+    ///Soru Paneli Kontrolleri
     public void Panel_Bir_Ac()
     {
         sehir_ = sorular.instance.sehir;

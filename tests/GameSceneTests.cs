@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using WorldMapStrategyKit;
 using Xunit;
 
-/// <summary>The jobs of the Game and Egitim scenes, one test each.</summary>
+/// <summary>What the Game and Egitim scenes do, one test each.</summary>
 public class GameSceneTests : Play
 {
     [Fact]

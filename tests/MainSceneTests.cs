@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The jobs of the Main scene, one test each.</summary>
+/// <summary>What the Main scene does, one test each.</summary>
 public class MainSceneTests : Play
 {
     [Fact]

@@ -5,7 +5,7 @@ using UnityEngine;
 using WorldMapStrategyKit;
 using Xunit;
 
-/// <summary>The rules the jobs rest on.</summary>
+/// <summary>The rules the scenes rest on.</summary>
 public class RuleTests : Play
 {
     [Fact]
