@@ -387,9 +387,9 @@ public class soruSor : MonoBehaviour
                 {
                     for (int i = 0; i < map.GetCities(false, CITY_CLASS_FILTER.CountryCapital).Count; i++)
                     {
-                        int _indexx = map.GetCityIndex(map.GetCities(false, CITY_CLASS_FILTER.CountryCapital)[i]);
+                        int _index = map.GetCityIndex(map.GetCities(false, CITY_CLASS_FILTER.CountryCapital)[i]);
 
-                        pIndexs.Add(_indexx);
+                        pIndexs.Add(_index);
                     }
                 }
 

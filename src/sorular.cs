@@ -1223,14 +1223,14 @@ public class sorular : MonoBehaviour
             for (int i = 0; i < shr3.Count; i++)
             {
                 // Each city's country is looked up by name so the continent can be tested.
-                string s = map.GetCityCountryName(shr3[i]);
-                Country ss = map.GetCountry(s);
+                string ulkeAdi = map.GetCityCountryName(shr3[i]);
+                Country baskentinUlkesi = map.GetCountry(ulkeAdi);
                 // Capital pool by wave: 1 is Europe, 2 is the Americas, 3 is Asia, 4 is Africa,
                 // and 5 or more is all continents. Waves below 1 add nothing, so the round is
                 // retried.
                 if (zorluk == 1)
                 {
-                    if (!cikanSehirler3.Contains(shr3[i]) && ss.continent == "Europe")
+                    if (!cikanSehirler3.Contains(shr3[i]) && baskentinUlkesi.continent == "Europe")
                     {
                         sehirler3.Add(shr3[i]);
                     }
@@ -1239,7 +1239,7 @@ public class sorular : MonoBehaviour
                 {
                     if (!cikanSehirler3.Contains(shr3[i]))
                     {
-                        if (ss.continent == "North America" || ss.continent == "South America")
+                        if (baskentinUlkesi.continent == "North America" || baskentinUlkesi.continent == "South America")
                         {
                             sehirler3.Add(shr3[i]);
                         }
@@ -1247,14 +1247,14 @@ public class sorular : MonoBehaviour
                 }
                 else if (zorluk == 3)
                 {
-                    if (!cikanSehirler3.Contains(shr3[i]) && ss.continent == "Asia")
+                    if (!cikanSehirler3.Contains(shr3[i]) && baskentinUlkesi.continent == "Asia")
                     {
                         sehirler3.Add(shr3[i]);
                     }
                 }
                 else if (zorluk == 4)
                 {
-                    if (!cikanSehirler3.Contains(shr3[i]) && ss.continent == "Africa")
+                    if (!cikanSehirler3.Contains(shr3[i]) && baskentinUlkesi.continent == "Africa")
                     {
                         sehirler3.Add(shr3[i]);
                     }

@@ -739,9 +739,9 @@ public class uiManager : MonoBehaviour
                 ipucu_texthicKomsuyok.SetActive(false);
                 ipucu_textkita.SetActive(false);
                 ipucu_textUlke.SetActive(false);
-                foreach (Country komsulaar_ulkeler in neighbourCountry)
+                foreach (Country komsu_ulke in neighbourCountry)
                 {
-                    ipucu_textkomsular.GetComponent<Text>().text += " -" + komsulaar_ulkeler.name;
+                    ipucu_textkomsular.GetComponent<Text>().text += " -" + komsu_ulke.name;
                 }
             }
             else
