@@ -91,11 +91,7 @@ public class menu : MonoBehaviour
             // so no reward fires on a fresh install.
             PlayerPrefs.SetInt("sonSeviye", 1);
         }
-        if (PlayerPrefs.HasKey("HangiUlkeden"))
-        {
-            PlayerPrefs.GetString("HangiUlkeden");
-        }
-        else
+        if (!PlayerPrefs.HasKey("HangiUlkeden"))
         {
             PlayerPrefs.SetString("HangiUlkeden", "Turkey");
         }
